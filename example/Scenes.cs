@@ -66,10 +66,11 @@ public static class Scenes
 			named[name] = new GameObject(name);
 		foreach (string tag in zones)
 			Touching("zone " + tag, tag);
-		Inspect(Touching("Player", "Player").AddComponent<enemyactive1>(), field => named.GetValueOrDefault(field.Name));
+		Func<FieldInfo, object> byName = field => named.GetValueOrDefault(field.Name);
+		Inspect(Touching("Player", "Player").AddComponent<enemyactive1>(), byName);
 		GameObject trigger = Touching("Train trigger", "Untagged");
-		Inspect(trigger.AddComponent<enemyactive2>(), field => named.GetValueOrDefault(field.Name));
-		Inspect(trigger.AddComponent<enemydeactivation1>(), field => named.GetValueOrDefault(field.Name));
+		Inspect(trigger.AddComponent<enemyactive2>(), byName);
+		Inspect(trigger.AddComponent<enemydeactivation1>(), byName);
 	}
 
 	static GameObject Touching(string name, string tag)
