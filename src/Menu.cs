@@ -36,7 +36,7 @@ public class Menu : MonoBehaviour
 	
 	
 	
-	public Menu()
+	public virtual void Awake()
 	{
 		SW=Screen.width;
 		SH=Screen.height;
@@ -226,7 +226,7 @@ public class Menu : MonoBehaviour
 			
 			if(settingclose==true)
 			{
-				isQuit = !isQuit;
+				isQuit = false;
 				
 				if(settingbool)
 				{

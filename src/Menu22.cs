@@ -34,7 +34,7 @@ public class Menu22 : MonoBehaviour
 	
 	
 	
-	public Menu22()
+	public virtual void Awake()
 	{
 		SW=Screen.width;
 		SH=Screen.height;

@@ -26,6 +26,7 @@ namespace UnityEngine
 		internal static (float x, float y)? click;
 		internal static KeyCode key;
 		internal static bool drawing;
+		internal static bool constructing;
 		static double time;
 		static readonly List<(double due, Action action)> timers = new List<(double, Action)>();
 		static readonly HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
@@ -87,8 +88,10 @@ namespace UnityEngine
 				timers.Remove(timer);
 				Catch(timer.action);
 			}
-			Send("OnGUI");
+			if (click != null)
+				Send("OnGUI");
 			click = null;
+			Send("OnGUI");
 			drawn.Clear();
 			drawing = true;
 			Send("OnGUI");
@@ -136,7 +139,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>As in Unity, a script's exception is logged with its type and play goes on.</summary>
-		static void Catch(Action action)
+		internal static void Catch(Action action)
 		{
 			try
 			{

@@ -5,9 +5,16 @@ namespace UnityEngine
 {
 	public static class Screen
 	{
-		public static int width => 800;
+		public static int width => Engine.constructing ? throw new UnityException("get_width is not allowed to be called from a MonoBehaviour constructor, call it in Awake or Start instead") : 800;
 
-		public static int height => 480;
+		public static int height => Engine.constructing ? throw new UnityException("get_height is not allowed to be called from a MonoBehaviour constructor, call it in Awake or Start instead") : 480;
+	}
+
+	public class UnityException : Exception
+	{
+		public UnityException(string message) : base(message)
+		{
+		}
 	}
 
 	public enum KeyCode
@@ -52,7 +59,7 @@ namespace UnityEngine
 		public GUIStyle[] customStyles;
 	}
 
-	/// <summary>OnGUI runs twice a frame: the first pass gets the click, the second draws.</summary>
+	/// <summary>As in Unity, OnGUI runs for each event: the frame's click if any, then the layout, then the repaint, which draws.</summary>
 	public static class GUI
 	{
 		public static GUISkin skin;

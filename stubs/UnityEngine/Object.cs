@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace UnityEngine
 {
@@ -66,11 +67,16 @@ namespace UnityEngine
 			return components.Find(c => c is T) as T;
 		}
 
+		/// <summary>As in Unity, an exception in the constructor is logged and the component kept; Awake follows.</summary>
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T component = new T();
+			T component = (T)RuntimeHelpers.GetUninitializedObject(typeof(T));
+			Engine.constructing = true;
+			Engine.Catch(() => typeof(T).GetConstructor(Type.EmptyTypes).Invoke(component, null));
+			Engine.constructing = false;
 			component.gameObject = this;
 			components.Add(component);
+			Engine.Call(component, "Awake");
 			return component;
 		}
 	}
