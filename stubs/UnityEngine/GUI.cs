@@ -5,9 +5,15 @@ namespace UnityEngine
 {
 	public static class Screen
 	{
-		public static int width => Engine.constructing ? throw new UnityException("get_width is not allowed to be called from a MonoBehaviour constructor, call it in Awake or Start instead") : 800;
+		public static int width => Size("get_width", 800);
 
-		public static int height => Engine.constructing ? throw new UnityException("get_height is not allowed to be called from a MonoBehaviour constructor, call it in Awake or Start instead") : 480;
+		public static int height => Size("get_height", 480);
+
+		/// <summary>As in Unity, the screen may not be read from a component's constructor.</summary>
+		static int Size(string getter, int value)
+		{
+			return Engine.constructing ? throw new UnityException(getter + " is not allowed to be called from a MonoBehaviour constructor, call it in Awake or Start instead") : value;
+		}
 	}
 
 	public class UnityException : Exception
