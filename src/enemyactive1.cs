@@ -344,7 +344,7 @@ public class enemyactive1 : MonoBehaviour
 			enemyIns7 = (UnityEngine.Object.Instantiate(enemy7, GameObject.Find("Enemy_Origin_pt7").transform.position, Quaternion.identity) as GameObject);
 			enemyIns8 = (UnityEngine.Object.Instantiate(enemy8, GameObject.Find("Enemy_Origin_pt8").transform.position, Quaternion.identity) as GameObject);
 			// The Destroy calls are repeated on every entry; a second pass through this zone finds
-			// these objects already destroyed and throws.
+			// these objects already destroyed, and destroying them again does nothing.
 			UnityEngine.Object.Destroy(rightEnemy1.gameObject);
 			UnityEngine.Object.Destroy(rightEnemy2.gameObject);
 		}
